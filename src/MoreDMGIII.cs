@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using ModsPlus;
+
+/// <summary>
+/// Card whose setup writes 2.0 to damage; the shown "+100%" is display text.
+/// </summary>
+public class MoreDMGIII : SimpleCard
+{
+	public override CardDetails Details
+	{
+		get
+		{
+			var c = new CardDetails();
+			c.Title = "More DMG III";
+			c.Description = "GIVE ME DMG!";
+			c.ModName = "LanviTra";
+			// The rarity name must be one that RarityLib knows.
+			c.Rarity = RarityLib.Utils.RarityUtils.GetRarity("Uncommon");
+			c.Theme = CardThemeColor.CardThemeColorType.DestructiveRed;
+			c.Art = DeckSmithUtil.Instance.GetArtFromUrl("https://placehold.co/512x512/png");
+			c.Stats = new[]
+			{
+				new CardInfoStat()
+				{
+					positive = true,
+					stat = "Damage",
+					amount = "+100%",
+					simepleAmount = CardInfoStat.SimpleAmount.aLotOf
+				},
+			};
+			return c;
+		}
+	}
+
+	/// <summary>
+	/// The setters write directly to the field. Integer entries truncate the value, so 2.9 gives 2.
+	/// </summary>
+	public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block)
+	{
+        var statActions = new Dictionary<string, Action<float>>
+        {
+            { "damage", val => gun.damage = val },
+            { "health", val => statModifiers.health = val },
+            { "reload", val => gun.reloadTime = val },
+            { "ammo", val => gun.ammo = (int)val },
+            { "projectiles", val => gun.numberOfProjectiles = Mathf.Max(1, (int)val) },
+            { "bursts", val => gun.bursts = (int)val },
+            { "timeBetweenBullets", val => gun.timeBetweenBullets = val },
+            { "attackSpeed", val => gun.attackSpeed = val },
+            { "bounces", val => gun.reflects = (int)val },
+            { "bulletSpeed", val => gun.projectileSpeed = val },
+        };
+        // Only the damage entry runs; every other setter in the dictionary is left unused.
+        statActions["damage"](2f);
+	}
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using ModsPlus;
+
+/// <summary>
+/// Card whose setup writes 3.0 to health; the shown "+200%" is display text.
+/// </summary>
+public class MoreHPV : SimpleCard
+{
+	public override CardDetails Details
+	{
+		get
+		{
+			var c = new CardDetails();
+			c.Title = "More HP V";
+			c.Description = "GIVE ME HEALTH!!!!!!";
+			c.ModName = "LanviTra";
+			// The rarity is looked up by name through RarityLib.
+			c.Rarity = RarityLib.Utils.RarityUtils.GetRarity("Uncommon");
+			c.Theme = CardThemeColor.CardThemeColorType.TechWhite;
+			c.Art = DeckSmithUtil.Instance.GetArtFromUrl("https://placehold.co/512x512/png");
+			c.Stats = new[]
+			{
+				new CardInfoStat()
+				{
+					positive = true,
+					stat = "Health",
+					amount = "+200%",
+					simepleAmount = CardInfoStat.SimpleAmount.aHugeAmountOf
+				},
+			};
+			return c;
+		}
+	}
+
+	/// <summary>
+	/// The setters write directly to the field. Integer entries truncate their value.
+	/// </summary>
+	public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block)
+	{
+        var statActions = new Dictionary<string, Action<float>>
+        {
+            { "damage", val => gun.damage = val },
+            { "health", val => statModifiers.health = val },
+            { "reload", val => gun.reloadTime = val },
+            { "ammo", val => gun.ammo = (int)val },
+            { "projectiles", val => gun.numberOfProjectiles = Mathf.Max(1, (int)val) },
+            { "bursts", val => gun.bursts = (int)val },
+            { "timeBetweenBullets", val => gun.timeBetweenBullets = val },
+            { "attackSpeed", val => gun.attackSpeed = val },
+            { "bounces", val => gun.reflects = (int)val },
+            { "bulletSpeed", val => gun.projectileSpeed = val },
+        };
+        // Only the health entry runs; the other setters are left unused.
+        statActions["health"](3f);
+	}
+}
