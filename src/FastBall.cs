@@ -38,7 +38,7 @@ public class FastBall : SimpleCard
                 positive = true,
                 stat = "Ammunition",
                 amount = "-2",
-                simepleAmount = CardInfoStat.SimpleAmount.Lower 
+                simepleAmount = CardInfoStat.SimpleAmount.lower 
               },new CardInfoStat
               {
                 positive = true,
@@ -51,7 +51,7 @@ public class FastBall : SimpleCard
                 positive = true,
                 stat = "Reload Time",
                 amount = "-10%",
-                simepleAmount = CardInfoStat.SimpleAmount.Lower 
+                simepleAmount = CardInfoStat.SimpleAmount.lower 
               }];
             return c;
         }

@@ -23,8 +23,8 @@ public class GalviRen : SimpleCard
         Art = Instance.GetArtFromUrl("https://placehold.co/512x512/png"),
         Stats = new[]
         {
-            new CardInfoStat { positive = true, stat = "Damage", amount = "+50%", simepleAmount = CardInfoStat.SimpleAmount.aLot },
-            new CardInfoStat { positive = true, stat = "Health", amount = "+30%", simepleAmount = CardInfoStat.SimpleAmount.aLittle },
+            new CardInfoStat { positive = true, stat = "Damage", amount = "+50%", simepleAmount = CardInfoStat.SimpleAmount.aLotOf },
+            new CardInfoStat { positive = true, stat = "Health", amount = "+30%", simepleAmount = CardInfoStat.SimpleAmount.aLittleBitOf },
             new CardInfoStat { positive = true, stat = "Reload Time", amount = "-10%", simepleAmount = CardInfoStat.SimpleAmount.notAssigned },
             new CardInfoStat { positive = false, stat = "Ammunition", amount = "-1", simepleAmount = CardInfoStat.SimpleAmount.notAssigned },
             new CardInfoStat { positive = true, stat = "Projectiles", amount = "+2", simepleAmount = CardInfoStat.SimpleAmount.notAssigned },

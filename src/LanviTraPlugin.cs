@@ -10,6 +10,8 @@ using RarityLib;
 using UnityEngine.Events;
 using DeckSmithUtil;
 using ModsPlus;
+using LanviTra.CardImplementations;
+using LanviTra.Cards;
 
 /// <summary>
 /// Hard dependencies make BepInEx skip this plugin when any listed plugin is absent. They also make

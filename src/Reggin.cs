@@ -25,7 +25,7 @@ public class Reggin : ModsPlus.SimpleCard
             c.Theme = CardThemeColor.CardThemeColorType.NatureBrown;
             c.Art = Instance.GetArtFromUrl("https://placehold.co/512x512/png");
             c.Stats = new []{
-                new CardInfoStat { positive = true, stat = "Projectiles", amount = "+5", simepleAmount = CardInfoStat.SimpleAmount.aLittle },
+                new CardInfoStat { positive = true, stat = "Projectiles", amount = "+5", simepleAmount = CardInfoStat.SimpleAmount.aLittleBitOf },
                 new CardInfoStat { positive = true, stat = "Ammunition", amount = "+7", simepleAmount = CardInfoStat.SimpleAmount.notAssigned } };
             return c;
         }

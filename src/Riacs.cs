@@ -25,7 +25,7 @@ public class Riacs : ModsPlus.SimpleCard
             c.Theme = CardThemeColor.CardThemeColorType.EvilPurple;
             c.Art = Instance.GetArtFromUrl("https://placehold.co/512x512/png");
             c.Stats = new []{
-                new CardInfoStat { positive = true, stat = "Health", amount = "+30%", simepleAmount = CardInfoStat.SimpleAmount.aLot },
+                new CardInfoStat { positive = true, stat = "Health", amount = "+30%", simepleAmount = CardInfoStat.SimpleAmount.aLotOf },
                 new CardInfoStat { positive = true, stat = "Reload Time", amount = "-20%", simepleAmount = CardInfoStat.SimpleAmount.slightlySmaller },
                 new CardInfoStat { positive = true, stat = "Bullet Speed", amount = "+40%", simepleAmount = CardInfoStat.SimpleAmount.notAssigned } };
             return c;

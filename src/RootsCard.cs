@@ -25,8 +25,8 @@ public class RootsCard : ModsPlus.SimpleCard
             c.Theme = CardThemeColor.CardThemeColorType.PoisonGreen;
             c.Art = Instance.GetArtFromUrl("https://placehold.co/512x512/png");
             c.Stats = new []{
-                new CardInfoStat { positive = true, stat = "Projectiles", amount = "+5", simepleAmount = CardInfoStat.SimpleAmount.aLittle },
-                new CardInfoStat { positive = true, stat = "Ammunition", amount = "+2", simepleAmount = CardInfoStat.SimpleAmount.aLittle },
+                new CardInfoStat { positive = true, stat = "Projectiles", amount = "+5", simepleAmount = CardInfoStat.SimpleAmount.aLittleBitOf },
+                new CardInfoStat { positive = true, stat = "Ammunition", amount = "+2", simepleAmount = CardInfoStat.SimpleAmount.aLittleBitOf },
                 new CardInfoStat { positive = true, stat = "Reload Time", amount = "-15%", simepleAmount = CardInfoStat.SimpleAmount.Some },
                 new CardInfoStat { positive = false, stat = "Damage", amount = "-40%", simepleAmount = CardInfoStat.SimpleAmount.slightlySmaller },
                 new CardInfoStat { positive = false, stat = "Health", amount = "-10%", simepleAmount = CardInfoStat.SimpleAmount.slightlySmaller } };

@@ -25,8 +25,8 @@ public class RoundsLove : ModsPlus.SimpleCard
             c.Theme = CardThemeColor.CardThemeColorType.TechWhite;
             c.Art = Instance.GetArtFromUrl("https://placehold.co/512x512/png");
             c.Stats = new []{
-                new CardInfoStat { positive = true, stat = "Health", amount = "+30%", simepleAmount = CardInfoStat.SimpleAmount.aLittle },
-                new CardInfoStat { positive = true, stat = "Reload Time", amount = "-20%", simepleAmount = CardInfoStat.SimpleAmount.aLittle },
+                new CardInfoStat { positive = true, stat = "Health", amount = "+30%", simepleAmount = CardInfoStat.SimpleAmount.aLittleBitOf },
+                new CardInfoStat { positive = true, stat = "Reload Time", amount = "-20%", simepleAmount = CardInfoStat.SimpleAmount.aLittleBitOf },
                 new CardInfoStat { positive = false, stat = "Damage", amount = "-15%", simepleAmount = CardInfoStat.SimpleAmount.aLotLower } };
             return c;
         }
