@@ -4,7 +4,7 @@ using UnityEngine;
 using ModsPlus;
 
 /// <summary>
-/// Card whose setup writes 2.4 to the gun's damage field. The stat row below is display text.
+/// Card whose setup writes 2.4 to the player's health field. The stat row below is display text.
 /// </summary>
 public class MoreHPIV : SimpleCard
 {
@@ -25,7 +25,7 @@ public class MoreHPIV : SimpleCard
 				new CardInfoStat()
 				{
 					positive = true,
-					stat = "Damage",
+					stat = "Health",
 					amount = "+140%",
 					simepleAmount = CardInfoStat.SimpleAmount.aLotOf
 				},
@@ -52,7 +52,7 @@ public class MoreHPIV : SimpleCard
             { "bounces", val => gun.reflects = (int)val },
             { "bulletSpeed", val => gun.projectileSpeed = val },
         };
-        // Only the damage entry runs, so this card leaves statModifiers.health unchanged.
-        statActions["damage"](2.4f);
+        // Only the health entry runs, so this card leaves the gun unchanged.
+        statActions["health"](2.4f);
 	}
 }

@@ -83,6 +83,16 @@ public class PluginTests : IClassFixture<LoadedPlugin>
     }
 
     [Fact]
+    public void HealthCardRaisesHealthAndShowsIt()
+    {
+        CardInfo card = CardRegistry.GetCard<MoreHPIV>();
+
+        Assert.Equal("Health", card.cardStats[0].stat);
+        Assert.Equal(2.4f, card.gameObject.GetComponent<CharacterStatModifiers>().health);
+        Assert.Equal(0f, card.gameObject.GetComponent<Gun>().damage);
+    }
+
+    [Fact]
     public void LookupGivesTheBuiltCardAndNullForATypeNeverRegistered()
     {
         Assert.Same(CardRegistry.GetCard<Troll>(), CardRegistry.GetCard(typeof(Troll)));
