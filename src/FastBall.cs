@@ -35,7 +35,7 @@ public class FastBall : SimpleCard
             c.Stats = [
                new CardInfoStat
               {
-                positive = true,
+                positive = false,
                 stat = "Ammunition",
                 amount = "-2",
                 simepleAmount = CardInfoStat.SimpleAmount.lower 

@@ -30,7 +30,7 @@ namespace LanviTra.Cards
                     simepleAmount = CardInfoStat.SimpleAmount.aHugeAmountOf
                 },
             new CardInfoStat {
-                    positive = true,
+                    positive = false,
                     stat = "Health",
                     amount = "-90%",
                     simepleAmount = CardInfoStat.SimpleAmount.aLotLower
